@@ -108,7 +108,7 @@ namespace SourceBackup
 
             try
             {
-                for (Int32 i = 0; i <= toolNumKeys; i++)
+                for (Int32 i = 0; i < toolNumKeys; i++)
                 {
                     // A missing title value makes ToString throw; the catch ends the search with
                     // -1, so entries past a gap are never checked.
