@@ -3,7 +3,7 @@ namespace SourceBackup
     /// <summary>
     /// The Visual Studio editions whose External Tools lists VSExternalTools knows.
     /// </summary>
-    public enum VSVersion
+    enum VSVersion
     {
         VS2005,
         VS2008,
