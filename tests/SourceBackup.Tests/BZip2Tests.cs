@@ -19,6 +19,11 @@ namespace SourceBackup.Tests
 
             Assert.True(compressed.ToArray().Length < original.Length);
             Assert.Equal(original, restored.ToArray());
+
+            // The block size is the digit after "BZ" and the stream's own "BZh".
+            MemoryStream small = new MemoryStream();
+            BZip2.Compress(new MemoryStream(original), small, 1);
+            Assert.Equal((byte)'1', small.ToArray()[5]);
         }
 
         [Fact]

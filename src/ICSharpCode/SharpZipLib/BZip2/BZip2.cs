@@ -47,7 +47,7 @@ namespace ICSharpCode.SharpZipLib.BZip2
 
 			System.IO.Stream bis = instream;
 			int ch = bis.ReadByte();
-			BZip2OutputStream bZip2OutputStream = new BZip2OutputStream(bos);
+			BZip2OutputStream bZip2OutputStream = new BZip2OutputStream(bos, blockSize);
 			while ( ch != -1 ) {
 				bZip2OutputStream.WriteByte((byte)ch);
 				ch = bis.ReadByte();
