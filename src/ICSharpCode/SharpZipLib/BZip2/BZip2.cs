@@ -14,21 +14,19 @@ namespace ICSharpCode.SharpZipLib.BZip2
 		public static void Decompress(System.IO.Stream instream, System.IO.Stream outstream)
 		{	
 			// Neither stream is closed here; the caller keeps ownership of both.
-			System.IO.Stream bos = outstream;
-			System.IO.Stream bis = instream;
 			// The two bytes "BZ" are consumed here before BZip2InputStream reads the rest; any
 			// other start returns without writing output.
-			if ( bis.ReadByte() != 'B' ) return;
+			if ( instream.ReadByte() != 'B' ) return;
 			
-			if ( bis.ReadByte() != 'Z' ) return;
+			if ( instream.ReadByte() != 'Z' ) return;
 
-			BZip2InputStream bZip2InputStream = new BZip2InputStream(bis);
-				int ch = bZip2InputStream.ReadByte();
+			BZip2InputStream bZip2InputStream = new BZip2InputStream(instream);
+			int ch = bZip2InputStream.ReadByte();
 			while ( ch != -1 ) {
-				bos.WriteByte((byte)ch);
+				outstream.WriteByte((byte)ch);
 				ch = bZip2InputStream.ReadByte();
 			}
-			bos.Flush();
+			outstream.Flush();
 		}
 		
 		/// <summary>
@@ -39,22 +37,19 @@ namespace ICSharpCode.SharpZipLib.BZip2
 		/// <param name="outstream">The output stream to receive the compressed data.</param>
 		public static void Compress(System.IO.Stream instream, System.IO.Stream outstream, int blockSize)
 		{
-			System.IO.Stream bos = outstream;
-			
 			// Writes the "BZ" prefix that Decompress reads off before decompressing.
-			bos.WriteByte((byte)'B');
-			bos.WriteByte((byte)'Z');
+			outstream.WriteByte((byte)'B');
+			outstream.WriteByte((byte)'Z');
 
-			System.IO.Stream bis = instream;
-			int ch = bis.ReadByte();
-			BZip2OutputStream bZip2OutputStream = new BZip2OutputStream(bos, blockSize);
+			int ch = instream.ReadByte();
+			BZip2OutputStream bZip2OutputStream = new BZip2OutputStream(outstream, blockSize);
 			while ( ch != -1 ) {
 				bZip2OutputStream.WriteByte((byte)ch);
-				ch = bis.ReadByte();
+				ch = instream.ReadByte();
 			}
 			// Unlike Decompress, both streams are closed here; closing the BZip2 stream finishes
 			// the compressed data.
-			bis.Close();
+			instream.Close();
 			bZip2OutputStream.Close();
 		}
 
