@@ -32,7 +32,7 @@ namespace SourceBackup
                                     string initialDir, int toolOpt, VSVersion vsVersion)
         {
             Int32 pos;
-            Int32 toolNumKeys = 0;
+            Int32 toolIndex = 0;
             RegistryKey key = null;
 
             string visualStudioKey;
@@ -56,8 +56,8 @@ namespace SourceBackup
                 if (key != null)
                 {
                     // -1 means no entry has this title (ignoring case), so a new slot is appended.
-                    toolNumKeys = ToolExists(key, toolTitle);
-                    if (toolNumKeys == -1)
+                    toolIndex = ToolExists(key, toolTitle);
+                    if (toolIndex == -1)
                     {
                         // ToolNumKeys must exist as a DWORD or the unboxing cast throws. Entries
                         // are numbered 0..ToolNumKeys-1, so with 5 tools the new one goes to index
@@ -78,10 +78,10 @@ namespace SourceBackup
                     {
                         // For an existing entry the title and ToolSourceKey are kept; only
                         // command, arguments, directory and options are overwritten.
-                        key.SetValue("ToolCmd" + toolNumKeys.ToString(), toolCmd.Replace("\"", ""));
-                        key.SetValue("ToolArg" + toolNumKeys.ToString(), toolArg);
-                        key.SetValue("ToolDir" + toolNumKeys.ToString(), initialDir);
-                        key.SetValue("ToolOpt" + toolNumKeys.ToString(), toolOpt);
+                        key.SetValue("ToolCmd" + toolIndex.ToString(), toolCmd.Replace("\"", ""));
+                        key.SetValue("ToolArg" + toolIndex.ToString(), toolArg);
+                        key.SetValue("ToolDir" + toolIndex.ToString(), initialDir);
+                        key.SetValue("ToolOpt" + toolIndex.ToString(), toolOpt);
                     }
 
                     key.Flush();
@@ -177,7 +177,7 @@ namespace SourceBackup
         {
             bool bRslt = false;
 
-            Int32 toolNumKeys = 0;
+            Int32 toolIndex = 0;
             string visualStudioKey;
             switch (vsVersion)
             {
@@ -197,10 +197,10 @@ namespace SourceBackup
                 key = Registry.CurrentUser.OpenSubKey(visualStudioKey);
                 if (key != null)
                 {
-                    toolNumKeys = ToolExists(key, toolTitle);
-                    if (toolNumKeys > -1)
+                    toolIndex = ToolExists(key, toolTitle);
+                    if (toolIndex > -1)
                     {
-                        string val = key.GetValue("ToolCmd" + toolNumKeys.ToString()).ToString();
+                        string val = key.GetValue("ToolCmd" + toolIndex.ToString()).ToString();
                         if (val == toolCmd)
                         {
                             bRslt = true;
